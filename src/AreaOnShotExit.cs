@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class AreaOnShotExit : MonoBehaviour
+{
+	public string triggerTag = "Player";
+	
+	//on trigger to fire the event once
+	void OnTriggerExit(Collider other)
+	{
+		// Clearing enabled means later exits never send the event again.
+		if (enabled && other.tag == triggerTag)
+		{
+			enabled = false;
+			gameObject.SendMessage("Event", -1);
+		}
+	}
+}
