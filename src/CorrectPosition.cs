@@ -21,9 +21,6 @@ public class CorrectPosition : MonoBehaviour
 	
 	void Start ()
 	{
-		// Only the angle target is normalized, so the distance check compares raw Euler angles
-		// against a unit vector.
-		angleTarget.Normalize();
 		GameObject temp = new GameObject ("TargetLocation - " + name);
 		TargetLocation script = temp.AddComponent(typeof(TargetLocation)) as TargetLocation;
 		

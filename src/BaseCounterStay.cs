@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class BaseCounterStay : BaseCounter
+{
+	//reset the count
+	protected void Reset()
+	{
+		count = 0;
+	}
+}

@@ -1,0 +1,107 @@
+// A plain stand-in for the Unity engine: only what this project calls.
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+
+	public record struct Vector3(float x, float y, float z)
+	{
+		public static Vector3 zero => default;
+		public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+		public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
+		public static Vector3 operator -(Vector3 a, Vector3 b) => a + b * -1;
+		public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
+		public override string ToString() => $"({x}, {y}, {z})";
+	}
+
+	public enum Color { green }
+
+	public class Object { public static void Destroy(Object obj) => GameObject.live.Remove(obj as GameObject); }
+
+	public class GameObject : Object
+	{
+		public static readonly List<GameObject> live = new();
+		readonly List<Component> components = new();
+		public string name, tag = "Untagged";
+		public int layer;
+		public readonly Transform transform;
+
+		public GameObject(string name)
+		{
+			this.name = name;
+			transform = AddComponent<Transform>();
+			live.Add(this);
+		}
+
+		public static GameObject Find(string name) => live.Find(g => g.name == name);
+
+		public Component AddComponent(Type componentType)
+		{
+			Component component = (Component)Activator.CreateInstance(componentType);
+			component.gameObject = this;
+			components.Add(component);
+			return component;
+		}
+
+		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+
+		// calls the method on every MonoBehaviour here, even disabled ones
+		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+		{
+			bool received = false;
+			foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>())
+			{
+				MethodInfo method = behaviour.GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+				method?.Invoke(behaviour, method.GetParameters().Length == 0 ? null : new[] { value });
+				received |= method != null;
+			}
+			if (!received && options == SendMessageOptions.RequireReceiver)
+				Console.Error.WriteLine($"SendMessage {methodName} has no receiver!");
+		}
+	}
+
+	public class Component : Object
+	{
+		public GameObject gameObject;
+		public Transform transform => gameObject.transform;
+		public string tag => gameObject.tag;
+		public string name => gameObject.name;
+	}
+
+	public class Behaviour : Component { public bool enabled = true; }
+	public class MonoBehaviour : Behaviour { }
+	public class Collider : Component { }
+	public class SphereCollider : Collider { public bool isTrigger; public Vector3 center; public float radius = 0.5f; }
+	public class Rigidbody : Component { public Vector3 velocity; public float mass = 1; }
+	public class Collision { public Rigidbody rigidbody; }
+	public class AudioClip { public string name; }
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public void Play() => Debug.Log($"Play {clip.name} at {transform.position}");
+	}
+
+	public class Transform : Component
+	{
+		public Vector3 position, eulerAngles;
+	}
+
+	public static class LayerMask
+	{
+		public static int NameToLayer(string layerName) => Array.IndexOf(new[] { "Default", "TransparentFX", "Ignore Raycast" }, layerName);
+	}
+
+	public static class Debug
+	{
+		public static void Log(object message) => Console.WriteLine(message);
+		public static void DrawLine(Vector3 start, Vector3 end, Color color) => Log($"DrawLine {start} {end} {color}");
+	}
+
+	public static class Gizmos
+	{
+		public static void DrawWireSphere(Vector3 center, float radius) => Debug.Log($"DrawWireSphere {center} {radius}");
+		public static void DrawRay(Vector3 from, Vector3 direction) => Debug.Log($"DrawRay {from} {direction}");
+	}
+}
