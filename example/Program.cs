@@ -4,6 +4,7 @@ using UnityEngine;
 Scene.Area("Player", "Player");
 Scene.Statue(0.5f, 90);
 Scene.Vase(3);
+Scene.Look(new Vector3(0, 0, 19), 20);
 
 public static class Scene
 {
@@ -58,6 +59,33 @@ public static class Scene
 		ball.mass = 2;
 		ball.velocity = new Vector3(0, 0, speed);
 		vase.gameObject.SendMessage("OnCollisionEnter", new Collision { rigidbody = ball });
+	}
+
+	// the camera looks at the painting for two frames, two, then three
+	public static void Look(Vector3 requiredDirection, float requiredDistance)
+	{
+		GameObject painting = new GameObject("Painting");
+		painting.transform.position = new Vector3(0, 0, 10);
+		painting.AddComponent<SphereCollider>().radius = 1;
+		painting.AddComponent<LookCounterEnter>().requiredCount = 2;
+		painting.AddComponent<LookCounterExit>().requiredCount = 2;
+		LookCounterStay stay = painting.AddComponent<LookCounterStay>();
+		stay.requiredCount = 3;
+		stay.requireDirection = stay.requireDistance = true;
+		stay.requiredDirection = requiredDirection;
+		stay.directionSensitivity = 1;
+		stay.requiredDistance = requiredDistance;
+		painting.AddComponent<LookOneShotEnter>();
+		painting.AddComponent<LookOneShotExit>();
+		painting.AddComponent<EventPrinter>();
+		GameObject camera = new GameObject("Camera");
+		camera.AddComponent<LookAt>();
+		camera.transform.position = new Vector3(0, 0, -10);
+		foreach (float yaw in new float[] { 0, 0, 180, 0, 0, 180, 0, 0, 0, 180 })
+		{
+			camera.transform.eulerAngles = new Vector3(0, yaw, 0);
+			camera.SendMessage("Update");
+		}
 	}
 }
 

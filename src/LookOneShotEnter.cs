@@ -1,13 +1,17 @@
 using UnityEngine;
 
 /// <summary>
-/// Sends the event on every look start, since nothing here disables it.
+/// Sends the event on the first look start only.
 /// </summary>
 public class LookOneShotEnter : MonoBehaviour {
 	
 	//on enter to enable
 	void LookAtEnter()
 	{
-		gameObject.SendMessage("Event", -1);
+		if (enabled)
+		{
+			enabled = false;
+			gameObject.SendMessage("Event", -1);
+		}
 	}
 }

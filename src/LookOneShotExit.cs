@@ -1,13 +1,17 @@
 using UnityEngine;
 
 /// <summary>
-/// Sends the event on every look end, with no once-only guard.
+/// Sends the event on the first look end only.
 /// </summary>
 public class LookOneShotExit : MonoBehaviour {
 	
 	//on exit to enable
 	void LookAtExit()
 	{
-		gameObject.SendMessage("Event", -1);
+		if (enabled)
+		{
+			enabled = false;
+			gameObject.SendMessage("Event", -1);
+		}
 	}
 }

@@ -39,4 +39,17 @@ public class ScriptTests
 		Scene.Statue(offset, yaw);
 		Assert.Equal(arrives ? new object[] { true, false } : new object[0], EventPrinter.got);
 	}
+
+	[Theory]
+	[InlineData(19, 20, true)]
+	[InlineData(-19, 20, false)]
+	[InlineData(19, 18, false)]
+	public void LookScriptsCountAndFireOnceThroughTheIgnoreRaycastLayer(float directionZ, float distance, bool stayCounts)
+	{
+		// its target, on the Ignore Raycast layer, is in the camera's way
+		Scene.Statue(2, 90);
+		Scene.Look(new Vector3(0, 0, directionZ), distance);
+		// the one-shots, the enter and exit counts of look 2, the stay count of look 3
+		Assert.Equal(stayCounts ? new object[] { -1, -1, 2, 2, 3 } : new object[] { -1, -1, 2, 2 }, EventPrinter.got);
+	}
 }

@@ -22,7 +22,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		public static readonly List<GameObject> live = new();
-		readonly List<Component> components = new();
+		internal readonly List<Component> components = new();
 		public string name, tag = "Untagged";
 		public int layer;
 		public readonly Transform transform;
@@ -86,6 +86,32 @@ namespace UnityEngine
 	public class Transform : Component
 	{
 		public Vector3 position, eulerAngles;
+
+		// (0, 0, 0) looks along +z; turned about x, then y
+		public Vector3 forward => Turned(eulerAngles.x * MathF.PI / 180, eulerAngles.y * MathF.PI / 180);
+
+		static Vector3 Turned(float x, float y) => new(MathF.Cos(x) * MathF.Sin(y), -MathF.Sin(x), MathF.Cos(x) * MathF.Cos(y));
+	}
+
+	public struct RaycastHit { public Vector3 point; public float distance; public Collider collider; }
+
+	public static class Physics
+	{
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit)
+		{
+			hit = default;
+			direction *= 1 / direction.magnitude;
+			foreach (GameObject g in GameObject.live.Where(g => g.layer != LayerMask.NameToLayer("Ignore Raycast")))
+				foreach (SphereCollider sphere in g.components.OfType<SphereCollider>())
+				{
+					Vector3 toCenter = g.transform.position + sphere.center - origin;
+					float along = toCenter.x * direction.x + toCenter.y * direction.y + toCenter.z * direction.z;
+					float distance = along - MathF.Sqrt(sphere.radius * sphere.radius - toCenter.magnitude * toCenter.magnitude + along * along);
+					if (distance >= 0 && (hit.collider == null || distance < hit.distance))
+						hit = new RaycastHit { point = origin + direction * distance, distance = distance, collider = sphere };
+				}
+			return hit.collider != null;
+		}
 	}
 
 	public static class LayerMask
