@@ -1,4 +1,4 @@
-// Plays the engine's part in a small scene, which the tests play too.
+// Plays the engine's part in a small scene, as the tests do.
 using UnityEngine;
 
 Scene.Area("Player", "Player");
@@ -55,6 +55,8 @@ public static class Scene
 		vase.requiredForce = 6;
 		vase.breakSound = breakSound;
 		vase.material = SoundPrefab.Materials.Glass;
+		// the floor has no rigidbody
+		vase.gameObject.SendMessage("OnCollisionEnter", new Collision());
 		Rigidbody ball = new GameObject("Ball").AddComponent<Rigidbody>();
 		ball.mass = 2;
 		ball.velocity = new Vector3(0, 0, speed);

@@ -13,7 +13,7 @@ public class Breakable : MonoBehaviour
 	{
 		// Momentum of the hitting body, so a 2 kg body at 3 m/s gives 6 and breaks anything
 		// needing 6 or less.
-		if ((other.rigidbody.velocity * other.rigidbody.mass).magnitude >= requiredForce)
+		if (other.rigidbody != null && (other.rigidbody.velocity * other.rigidbody.mass).magnitude >= requiredForce)
 		{
 			SFXMaster.CreateFromPrefab(breakSound, this.transform.position, material);
 			Destroy(gameObject);

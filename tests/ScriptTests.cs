@@ -46,7 +46,7 @@ public class ScriptTests
 	[InlineData(19, 18, false)]
 	public void LookScriptsCountAndFireOnceThroughTheIgnoreRaycastLayer(float directionZ, float distance, bool stayCounts)
 	{
-		// its target, on the Ignore Raycast layer, is in the camera's way
+		// its target, on Ignore Raycast, is in the camera's way
 		Scene.Statue(2, 90);
 		Scene.Look(new Vector3(0, 0, directionZ), distance);
 		// the one-shots, the enter and exit counts of look 2, the stay count of look 3

@@ -46,7 +46,7 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
-		// calls the method on every MonoBehaviour here, even disabled ones
+		// on every MonoBehaviour, disabled ones too
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
 			bool received = false;
@@ -87,7 +87,7 @@ namespace UnityEngine
 	{
 		public Vector3 position, eulerAngles;
 
-		// (0, 0, 0) looks along +z; turned about x, then y
+		// looks along +z, turned about x, then y
 		public Vector3 forward => Turned(eulerAngles.x * MathF.PI / 180, eulerAngles.y * MathF.PI / 180);
 
 		static Vector3 Turned(float x, float y) => new(MathF.Cos(x) * MathF.Sin(y), -MathF.Sin(x), MathF.Cos(x) * MathF.Cos(y));
