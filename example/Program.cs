@@ -15,7 +15,7 @@ public static class Scene
 		area.AddComponent<AreaCounterExit>().requiredCount = 2;
 		area.AddComponent<AreaCounterStay>().requiredCount = 3;
 		area.AddComponent<AreaOneShotEnter>();
-		area.AddComponent<AreaOnShotExit>();
+		area.AddComponent<AreaOneShotExit>();
 		area.AddComponent<EventPrinter>();
 		foreach (string tag in tags)
 		{

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class AreaOnShotExit : MonoBehaviour
+public class AreaOneShotExit : MonoBehaviour
 {
 	public string triggerTag = "Player";
 	
