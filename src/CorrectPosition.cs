@@ -22,9 +22,9 @@ public class CorrectPosition : MonoBehaviour
 	void Start ()
 	{
 		GameObject temp = new GameObject ("TargetLocation - " + name);
-		TargetLocation script = temp.AddComponent(typeof(TargetLocation)) as TargetLocation;
+		TargetLocation script = temp.AddComponent<TargetLocation>();
 		
-		SphereCollider target = temp.AddComponent(typeof(SphereCollider)) as SphereCollider;
+		SphereCollider target = temp.AddComponent<SphereCollider>();
 		script.actor = gameObject;
 		target.isTrigger = true;
 		target.transform.position = positionTarget;

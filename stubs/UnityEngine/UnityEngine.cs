@@ -36,15 +36,13 @@ namespace UnityEngine
 
 		public static GameObject Find(string name) => live.Find(g => g.name == name);
 
-		public Component AddComponent(Type componentType)
+		public T AddComponent<T>() where T : Component, new()
 		{
-			Component component = (Component)Activator.CreateInstance(componentType);
+			T component = new T();
 			component.gameObject = this;
 			components.Add(component);
 			return component;
 		}
-
-		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
 		// on every MonoBehaviour, disabled ones too
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
